@@ -1,0 +1,25 @@
+using UnityEngine;
+
+[System.Serializable]
+public class bridge_move : MonoBehaviour 
+{
+	
+	public float spd;
+	
+	// 値を指定
+	public bridge_move () {
+		spd = 0.01f;
+	}
+	
+	public virtual void Update () {
+		var x = transform.position.z - spd;
+		
+		var wk1 = transform.position;
+		wk1.z = x;
+		transform.position = wk1;
+		
+		
+		
+		
+	}
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+[System.Serializable]
+public class ed01_twel : MonoBehaviour 
+{
+	
+	private float spd;
+	
+	// 値を指定
+	public ed01_twel () {
+		spd = 0.6f;
+	}
+	
+	public virtual void Update () {
+		var x = transform.position.z - spd;
+		
+		var wk1 = transform.position;
+		wk1.z = x;
+		transform.position = wk1;
+		
+		
+		
+		
+	}
+}

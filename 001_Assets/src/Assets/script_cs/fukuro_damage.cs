@@ -1,0 +1,25 @@
+using UnityEngine;
+
+[System.Serializable]
+public class fukuro_damage : MonoBehaviour 
+{
+	
+	public GameObject fetherPrefab;
+	
+	public virtual void OnCollisionEnter(Collision collisionInfo) {
+		 if (collisionInfo.gameObject.tag == "knife") {
+		  //　投剣と衝突したらprefab をインスタンス化　
+		Instantiate(fetherPrefab, transform.position, transform.rotation );
+		
+		//投剣と衝突したら自身は削除される
+		Destroy(gameObject);
+		
+		GameObject Trigger = GameObject.FindWithTag("Player");
+		Trigger.SendMessage("Scoreplus", 1);
+		
+		GameObject Trigger2 = GameObject.FindWithTag("Player");
+		Trigger2.SendMessage("fukurodie");
+
+		}
+}
+}

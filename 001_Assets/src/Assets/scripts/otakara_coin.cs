@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class otakara_coin : MonoBehaviour {
+	
+	void OnTriggerEnter (Collider other) {
+		other.gameObject.SendMessage("CatchCoin",1f);
+		GameObject.FindWithTag("sound").SendMessage("otakarase");
+		Destroy(gameObject);
+	}
+}

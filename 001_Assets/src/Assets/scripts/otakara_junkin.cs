@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class otakara_junkin : MonoBehaviour {
+	
+	void OnTriggerEnter (Collider other) {
+		other.gameObject.SendMessage("CatchJunkin",1f);
+		GameObject.FindWithTag("sound").SendMessage("otakarase");
+		Destroy(gameObject);
+	}
+}

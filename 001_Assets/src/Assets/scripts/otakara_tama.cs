@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class otakara_tama : MonoBehaviour {
+	
+	void OnTriggerEnter (Collider other) {
+		other.gameObject.SendMessage("Catchtama",1f);
+		GameObject.FindWithTag("sound").SendMessage("otakarase");
+		Destroy(gameObject);
+	}
+}

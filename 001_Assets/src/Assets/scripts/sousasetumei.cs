@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class sousasetumei : MonoBehaviour {
+
+    public int texture;
+
+    void OnGUI() {
+	}
+}

@@ -1,0 +1,54 @@
+using UnityEngine;
+
+public class spikeball05 : MonoBehaviour {
+
+    public float velocity = 0.1f;
+    public float rtt = 0.12f;
+
+    private bool kirikae = false;
+
+    private int position = 0;
+
+    private bool DM = false;
+
+    void OnTriggerEnter (Collider other) {
+    GameObject.FindWithTag("dmse").SendMessage("togeSE");
+    GameObject.FindWithTag("Player").SendMessage("blood");
+   DM = true;
+   }
+
+    void Update () {
+        bool m = true;
+
+        if(kirikae == false) {
+             Vector3 pos = transform.position;
+             pos.z += velocity;
+             transform.position = pos;
+             Quaternion rot = transform.rotation;
+             rot.x += rtt;
+             transform.rotation = rot;
+             position = (int)transform.position.z;
+             if(position == 110) kirikae = true;
+        } else if (kirikae == m) {
+             Vector3 pos = transform.position;
+             pos.z -= velocity;
+             transform.position = pos;
+             Quaternion rot = transform.rotation;
+             rot.x -= rtt;
+             transform.rotation = rot;
+             position = (int)transform.position.z;
+             if(position == 55) kirikae = false;
+        }
+    }
+    void OnGUI() {
+        bool m = true;
+        int centerX = Screen.width;
+        int centerY = Screen.height;
+
+        if(DM == m) {
+        if(GUI.Button(new Rect(centerX*2/7,centerY*3/6,centerX*1/6,50), "リトライ")) Application.LoadLevel("stage02");
+        if(GUI.Button(new Rect(centerX*4/7,centerY*3/6,centerX*1/6,50), "あきらめる")) Application.LoadLevel("title");
+       }
+    }
+
+}

@@ -1,0 +1,36 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class PlayerFallDown05 : MonoBehaviour {
+    public bool FD;
+
+    public virtual void OnTriggerEnter(Collider other)
+    {
+        if (other.gameObject.tag == "Player")
+        {
+            other.SendMessage("WaterIn");
+            GameObject.FindWithTag("water").SendMessage("WaterInse");
+            FD = true;
+        }
+    }
+
+    public virtual void OnGUI()
+    {
+        bool flag = true;
+        int width = Screen.width;
+        int height = Screen.height;
+
+        if (FD == flag)
+        {
+            if (GUI.Button(new Rect(width * 2 / 7, height * 3 / 6, width * 1 / 6, 50), "リトライ"))
+            {
+                Application.LoadLevel("stage05");
+            }
+            if (GUI.Button(new Rect(width * 4 / 7, height * 3 / 6, width * 1 / 6, 50), "あきらめる"))
+            {
+                Application.LoadLevel("title");
+            }
+        }
+    }
+}
