@@ -7,10 +7,11 @@ public class impluse : MonoBehaviour {
 
 	void ApplyDamage (int amount) {
 		big = true;
+		StartCoroutine(Grow());
 		
 	}
 	
-	IEnumerator Update(){
+	IEnumerator Grow(){
 		if(big==true){
 			Vector3 scale = transform.localScale;
 			scale.x +=0.5f;

@@ -3,7 +3,7 @@ using UnityEngine;
 public class otakara_coin : MonoBehaviour {
 	
 	void OnTriggerEnter (Collider other) {
-		other.gameObject.SendMessage("CatchCoin",1f);
+		other.gameObject.SendMessage("CatchCoin",1);
 		GameObject.FindWithTag("sound").SendMessage("otakarase");
 		Destroy(gameObject);
 	}

@@ -3,7 +3,7 @@ using UnityEngine;
 public class otakara_dm : MonoBehaviour {
 	
 	void OnTriggerEnter (Collider other) {
-		other.gameObject.SendMessage("CatchDm",1f);
+		other.gameObject.SendMessage("CatchDm",1);
 		GameObject.FindWithTag("sound").SendMessage("otakarase");
 		Destroy(gameObject);
 	}
