@@ -27,7 +27,7 @@ public class Stage03Tests
 		Assert.Contains("bTexture 315x15", Game.LastGui(hurt));
 		var hero = game.Do("show hero");
 		Assert.Contains("scale (1.50, 1.50, 1.50)", hero);
-		Assert.Contains(", 0.00, 0.00, ", hero);
+		Assert.Matches(@"color RGBA\([\d.]+, 0\.00, 0\.00, ", hero);
 		Assert.NotEqual(Game.Position(game.Do("show camera"))[0], Game.Position(game.Do("wait 0.1", "show camera"))[0]);
 		Assert.Contains("scale (1.50, 1.50, 1.50) renderer shows color RGBA(1.00, 1.00, 1.00, 1.00)", game.Do("wait 0.3", "show hero"));
 
