@@ -1,4 +1,4 @@
-// Jobs 1, 2, 6, 11 and 12: the title, the opening, the stage clear screens, the endings and the gem spawner.
+// The title, the opening, the stage clear screens, the endings and the gem spawner.
 using Xunit;
 
 public class ScreensTests

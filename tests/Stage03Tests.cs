@@ -1,4 +1,4 @@
-// Job 8: stage 03, the owls on the bridge.
+// Stage 03, the owls on the bridge.
 using Xunit;
 
 public class Stage03Tests

@@ -1,4 +1,4 @@
-// Job 10: stage 05, the treasure, the timer and the lever.
+// Stage 05, the treasure, the timer and the lever.
 using System.Linq;
 using Xunit;
 

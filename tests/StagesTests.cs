@@ -1,4 +1,4 @@
-// Jobs 3, 4, 5, 7 and 9: the stage banners, the hero's control, and stages 01, 02 and 04.
+// The stage banners, the hero's control, and stages 01, 02 and 04.
 using System.Linq;
 using Xunit;
 
