@@ -42,12 +42,12 @@ public class spikeball05 : MonoBehaviour {
     }
     void OnGUI() {
         bool m = true;
-        int centerX = Screen.width;
-        int centerY = Screen.height;
+        int width = Screen.width;
+        int height = Screen.height;
 
         if(DM == m) {
-        if(GUI.Button(new Rect(centerX*2/7,centerY*3/6,centerX*1/6,50), "リトライ")) Application.LoadLevel("stage02");
-        if(GUI.Button(new Rect(centerX*4/7,centerY*3/6,centerX*1/6,50), "あきらめる")) Application.LoadLevel("title");
+        if(GUI.Button(new Rect(width*2/7,height*3/6,width*1/6,50), "リトライ")) Application.LoadLevel("stage02");
+        if(GUI.Button(new Rect(width*4/7,height*3/6,width*1/6,50), "あきらめる")) Application.LoadLevel("title");
        }
     }
 

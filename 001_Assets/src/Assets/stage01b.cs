@@ -17,9 +17,9 @@ public class stage01b : MonoBehaviour {
         GUI.skin = skin;
 
         // mes
-        int centerX = Screen.width;
-        int centerY = Screen.height;
-        GUI.Label(new Rect(centerX*1/9,centerY/10,centerX,centerY), "Stage 01 Clear !！", "stageb_title");
-        GUI.Label(new Rect(0,centerY/2.6f,centerX,centerY), ">>画面クリックで次のステージへ移動<<", "stageb_mes");
+        int width = Screen.width;
+        int height = Screen.height;
+        GUI.Label(new Rect(width*1/9,height/10,width,height), "Stage 01 Clear !！", "stageb_title");
+        GUI.Label(new Rect(0,height/2.6f,width,height), ">>画面クリックで次のステージへ移動<<", "stageb_mes");
     }
 }

@@ -17,10 +17,10 @@ public class title_gamen : MonoBehaviour {
         GUI.skin = skin;
 
         // mes
-        int centerX = Screen.width;
-        int centerY = Screen.height;
-        GUI.Label(new Rect(centerX/18,centerY/10,891,228), "", "title");
-        GUI.Label(new Rect(0,centerY/4,centerX,centerY), ">>画面クリックでゲーム開始<<", "stageb_mes");
-        GUI.Label(new Rect(0,0,centerX,centerY), "Copyright© 2013, Studio Example", "logo");
+        int width = Screen.width;
+        int height = Screen.height;
+        GUI.Label(new Rect(width/18,height/10,891,228), "", "title");
+        GUI.Label(new Rect(0,height/4,width,height), ">>画面クリックでゲーム開始<<", "stageb_mes");
+        GUI.Label(new Rect(0,0,width,height), "Copyright© 2013, Studio Example", "logo");
     }
 }
