@@ -18,7 +18,7 @@ public class spikeball01 : MonoBehaviour {
    }
 
     void Update () {
-        bool m = true;
+        bool flag = true;
 
         if(kirikae == false) {
              Vector3 pos = transform.position;
@@ -29,7 +29,7 @@ public class spikeball01 : MonoBehaviour {
              transform.rotation = rot;
              position = (int)transform.position.z;
              if(position == 220) kirikae = true;
-        } else if (kirikae == m) {
+        } else if (kirikae == flag) {
              Vector3 pos = transform.position;
              pos.z -= velocity;
              transform.position = pos;
@@ -45,11 +45,11 @@ public class spikeball01 : MonoBehaviour {
     }
 
     void OnGUI() {
-        bool m = true;
+        bool flag = true;
         int width = Screen.width;
         int height = Screen.height;
 
-        if(DM == m) {
+        if(DM == flag) {
         if(GUI.Button(new Rect(width*2/7,height*3/6,width*1/6,50), "リトライ")) Application.LoadLevel("stage02");
         if(GUI.Button(new Rect(width*4/7,height*3/6,width*1/6,50), "あきらめる")) Application.LoadLevel("title");
        }

@@ -5,7 +5,7 @@ public class spikeball02 : MonoBehaviour {
     public float velocity = 0.1f;
     public float rtt = 0.12f;
 
-    private bool kirikae2 = false;
+    private bool kirikae = false;
 
     private int position = 0;
 
@@ -20,10 +20,10 @@ public class spikeball02 : MonoBehaviour {
 
 
     void Update () {
-        bool m = true;
+        bool flag = true;
 
 
-        if(kirikae2 == false) {
+        if(kirikae == false) {
              Vector3 pos = transform.position;
              pos.x += velocity;
              transform.position = pos;
@@ -31,8 +31,8 @@ public class spikeball02 : MonoBehaviour {
              rot.z -= rtt;
              transform.rotation = rot;
              position = (int)transform.position.x;
-             if(position == 65) kirikae2 = true;
-        } else if (kirikae2 == m) {
+             if(position == 65) kirikae = true;
+        } else if (kirikae == flag) {
              Vector3 pos = transform.position;
              pos.x -= velocity;
              transform.position = pos;
@@ -40,7 +40,7 @@ public class spikeball02 : MonoBehaviour {
              rot.z -= rtt;
              transform.rotation = rot;
              position = (int)transform.position.x;
-             if(position == -40) kirikae2 = false;
+             if(position == -40) kirikae = false;
         }
 
 
@@ -48,11 +48,11 @@ public class spikeball02 : MonoBehaviour {
     }
 
     void OnGUI() {
-        bool m = true;
+        bool flag = true;
         int width = Screen.width;
         int height = Screen.height;
 
-        if(DM == m) {
+        if(DM == flag) {
         if(GUI.Button(new Rect(width*2/7,height*3/6,width*1/6,50), "リトライ")) Application.LoadLevel("stage02");
         if(GUI.Button(new Rect(width*4/7,height*3/6,width*1/6,50), "あきらめる")) Application.LoadLevel("title");
        }

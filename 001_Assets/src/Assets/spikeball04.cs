@@ -5,7 +5,7 @@ public class spikeball04 : MonoBehaviour {
     public float velocity = 0.1f;
     public float rtt = 0.12f;
 
-    private bool kirikae2 = false;
+    private bool kirikae = false;
 
     private int position = 0;
 
@@ -18,9 +18,9 @@ public class spikeball04 : MonoBehaviour {
    }
 
     void Update () {
-        bool m = true;
+        bool flag = true;
 
-        if(kirikae2 == false) {
+        if(kirikae == false) {
              Vector3 pos = transform.position;
              pos.z += velocity;
              transform.position = pos;
@@ -28,8 +28,8 @@ public class spikeball04 : MonoBehaviour {
              rot.x += rtt;
              transform.rotation = rot;
              position = (int)transform.position.z;
-             if(position == 190) kirikae2 = true;
-        } else if (kirikae2 == m) {
+             if(position == 190) kirikae = true;
+        } else if (kirikae == flag) {
              Vector3 pos = transform.position;
              pos.z -= velocity;
              transform.position = pos;
@@ -37,15 +37,15 @@ public class spikeball04 : MonoBehaviour {
              rot.x -= rtt;
              transform.rotation = rot;
              position = (int)transform.position.z;
-             if(position == 120) kirikae2 = false;
+             if(position == 120) kirikae = false;
         }
     }
     void OnGUI() {
-        bool m = true;
+        bool flag = true;
         int width = Screen.width;
         int height = Screen.height;
 
-        if(DM == m) {
+        if(DM == flag) {
         if(GUI.Button(new Rect(width*2/7,height*3/6,width*1/6,50), "リトライ")) Application.LoadLevel("stage02");
         if(GUI.Button(new Rect(width*4/7,height*3/6,width*1/6,50), "あきらめる")) Application.LoadLevel("title");
        }
