@@ -17,12 +17,12 @@ public partial class GemSpawner : MonoBehaviour {
 			newGem2.position = transform.position + Random.insideUnitSphere*spread;
 		}
 		if(Input.GetKey ("3")){
-			Transform newGem2 = Instantiate (gem3);
-			newGem2.position = transform.position + Random.insideUnitSphere*spread;
+			Transform newGem3 = Instantiate (gem3);
+			newGem3.position = transform.position + Random.insideUnitSphere*spread;
 		}
 		if(Input.GetKey ("4")){
-			Transform newGem2 = Instantiate (gem4);
-			newGem2.position = transform.position + Random.insideUnitSphere*spread;
+			Transform newGem4 = Instantiate (gem4);
+			newGem4.position = transform.position + Random.insideUnitSphere*spread;
 		}
 	}
 }
