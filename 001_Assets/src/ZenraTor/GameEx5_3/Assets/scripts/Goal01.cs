@@ -19,20 +19,20 @@ public class Goal01 : MonoBehaviour {
     {
         bool flag = true;
         int width = Screen.width;
-        int heigh = Screen.height;
+        int height = Screen.height;
 
         if (cleared == flag) {
             GUI.skin = skin;
-            if (GUI.Button(new Rect(width / 3, heigh / 3, 278, 78),"次のステージへ進む","tuginostage")) {
+            if (GUI.Button(new Rect(width / 3, height / 3, 278, 78),"次のステージへ進む","tuginostage")) {
                 audio.PlayOneShot(pushSE);
                 buttonon = true;
             }
         }
 
         if (buttonon == flag) {
-            GameObject n = GameObject.FindWithTag("Player");
+            GameObject player = GameObject.FindWithTag("Player");
             cleared = false;
-            GameObject.Destroy(n);
+            GameObject.Destroy(player);
             Application.LoadLevel("stage01b");
         }
     }

@@ -20,12 +20,12 @@ public class Goal04 : MonoBehaviour {
     {
         bool flag = true;
         int width = Screen.width;
-        int heigh = Screen.height;
+        int height = Screen.height;
 
         if (cleared == flag)
         {
             GUI.skin = skin;
-            if (GUI.Button(new Rect(width / 3, heigh / 3, 278, 78), "次のステージへ進む","tuginostage"))
+            if (GUI.Button(new Rect(width / 3, height / 3, 278, 78), "次のステージへ進む","tuginostage"))
             {
                 audio.PlayOneShot(pushSE);
                 buttonon = true;
@@ -34,9 +34,9 @@ public class Goal04 : MonoBehaviour {
 
         if (buttonon == flag)
         {
-            GameObject n = GameObject.FindWithTag("Player");
+            GameObject player = GameObject.FindWithTag("Player");
             cleared = false;
-            GameObject.Destroy(n);
+            GameObject.Destroy(player);
             Application.LoadLevel("stage04b");
         }
     }

@@ -49,12 +49,12 @@ public class Goal05 : MonoBehaviour {
     {
         bool flag = true;
         int width = Screen.width;
-        int heigh = Screen.height;
+        int height = Screen.height;
         GUI.skin = skin;
 
         if (cleared == flag )
         {
-            if (GUI.Button(new Rect(width / 3, heigh / 3, 278, 78), "脱出してゲームを終了する","endgame")) {
+            if (GUI.Button(new Rect(width / 3, height / 3, 278, 78), "脱出してゲームを終了する","endgame")) {
                 audio.PlayOneShot(pushSE);
                 if (box == flag && dm == flag && tama == flag && gold == flag && coin == flag)
                 {

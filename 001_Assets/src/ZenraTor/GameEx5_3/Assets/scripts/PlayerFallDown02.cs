@@ -11,8 +11,8 @@ public class PlayerFallDown02 : MonoBehaviour {
         if (other.gameObject.tag == "Player")
         {
             audio.PlayOneShot(fallSE);
-            GameObject dell = GameObject.FindWithTag("Player");
-            GameObject.Destroy(dell);
+            GameObject player = GameObject.FindWithTag("Player");
+            GameObject.Destroy(player);
             FD = true;
         }
     }
