@@ -14,11 +14,9 @@ public class fukuro_damage : MonoBehaviour
 		//投剣と衝突したら自身は削除される
 		Destroy(gameObject);
 		
-		GameObject Trigger = GameObject.FindWithTag("Player");
-		Trigger.SendMessage("Scoreplus", 1);
+		GameObject.FindWithTag("Player").SendMessage("Scoreplus", 1);
 		
-		GameObject Trigger2 = GameObject.FindWithTag("Player");
-		Trigger2.SendMessage("fukurodie");
+		GameObject.FindWithTag("Player").SendMessage("fukurodie");
 
 		}
 }
