@@ -16,42 +16,32 @@ public class ed01_cam : MonoBehaviour
 		audio.PlayOneShot(closeSE);
 		
 		//panch_01
-		var x1 = transform.position.x + 0.5f;
-		
-		var wk11 = transform.position;
-		wk11.x = x1;
-		transform.position = wk11;
+		var pos = transform.position;
+		pos.x += 0.5f;
+		transform.position = pos;
 		
 		yield return new WaitForSeconds (0.1f);	
 		
-		var x2 = transform.position.x - 1.0f;
-		
-		var wk12 = transform.position;
-		wk12.x = x2;
-		transform.position = wk12;
+		pos = transform.position;
+		pos.x -= 1.0f;
+		transform.position = pos;
 		
 		yield return new WaitForSeconds (0.1f);
 		
-		var x3 = transform.position.x + 0.5f;
-		
-		var wk13 = transform.position;
-		wk13.x = x3;
-		transform.position = wk13;
+		pos = transform.position;
+		pos.x += 0.5f;
+		transform.position = pos;
 		
 		//panch_02
-		var y1 = transform.position.y + 0.5f;
-		
-		var wk21 = transform.position;
-		wk21.y = y1;
-		transform.position = wk21;
+		pos = transform.position;
+		pos.y += 0.5f;
+		transform.position = pos;
 		
 		yield return new WaitForSeconds (0.1f);	
 		
-		var y2 = transform.position.y - 0.5f;
-		
-		var wk22 = transform.position;
-		wk22.y = y2;
-		transform.position = wk22;
+		pos = transform.position;
+		pos.y -= 0.5f;
+		transform.position = pos;
 		
 		yield return new WaitForSeconds (2f);
 		

@@ -12,11 +12,9 @@ public class ed01_twel : MonoBehaviour
 	}
 	
 	public virtual void Update () {
-		var x = transform.position.z - spd;
-		
-		var wk1 = transform.position;
-		wk1.z = x;
-		transform.position = wk1;
+		var pos = transform.position;
+		pos.z -= spd;
+		transform.position = pos;
 		
 		
 		

@@ -10,10 +10,8 @@ public class ed02_camera : MonoBehaviour
 	}
 	
 	public virtual void Update () {
-		var x = transform.position.z - spd;
-		
-		var wk1 = transform.position;
-		wk1.z = x;
-		transform.position = wk1;
+		var pos = transform.position;
+		pos.z -= spd;
+		transform.position = pos;
 	}
 }
