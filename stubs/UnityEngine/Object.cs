@@ -121,7 +121,6 @@ namespace UnityEngine
 		public Vector3 localScale = new Vector3(1, 1, 1);
 
 		public Vector3 eulerAngles => rotation.eulerAngles;
-		public Vector3 forward => rotation * Vector3.forward;
 
 		public void LookAt(Vector3 worldPosition)
 		{

@@ -11,7 +11,6 @@ public class Timer05 : MonoBehaviour
 	
 	public virtual void Update() {
 		gameLength -= Time.deltaTime;
-		int time = (int)gameLength;
 		
 		if (gameLength <= 0) {
 			
@@ -40,7 +39,7 @@ public class Timer05 : MonoBehaviour
 		
 		GUI.skin = skin;
 		
-		GUI.Label (new Rect(w / 2.3f, h / 9, w * 1 / 2, h * 1 / 2), ("" + "残り時間 ： " + time),"05_timer");   //時間制限ゼロまでカウントダウン
+		GUI.Label (new Rect(w / 2.3f, h / 9, w * 1 / 2, h * 1 / 2), "残り時間 ： " + time,"05_timer");   //時間制限ゼロまでカウントダウン
 		
 		if (timeup == flag) {
 			if (GUI.Button (new Rect (w * 2 / 7, h * 3 / 6, w * 1 / 6, 50), "リトライ")) {//ゲームがオーバーしたら表示

@@ -40,7 +40,6 @@ public class PlayerController5 : MonoBehaviour {
             }
             if (attack == false)
             {
-                Vector3 forward = transform.forward;
                 velocity = new Vector3(Input.GetAxis("Horizontal"), 0, Input.GetAxis("Vertical"));
 
                 Transform camera = Camera.main.transform;
