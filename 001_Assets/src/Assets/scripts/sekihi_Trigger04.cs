@@ -5,8 +5,8 @@ public class sekihi_Trigger04 : MonoBehaviour {
     public AudioClip pushSE;
 
     private bool enter;
-    private bool sekihi1;
-    private bool sekihi1b;
+    private bool sekihi4;
+    private bool sekihi4b;
     public GUISkin skin;
 
 
@@ -15,7 +15,7 @@ public class sekihi_Trigger04 : MonoBehaviour {
         if (other.gameObject.tag == "Player")
         {
 			enter = true;
-			sekihi1 = true;
+			sekihi4 = true;
 		}
 		
 	}
@@ -31,7 +31,7 @@ public class sekihi_Trigger04 : MonoBehaviour {
         if(enter == hantei)
         {
 
-            if (sekihi1 == hantei)
+            if (sekihi4 == hantei)
             {
                 GUI.Label(new Rect(0, H * 5 / 6, W, H / 8), "石碑が立っている…", "sekihi_message");
 
@@ -41,13 +41,13 @@ public class sekihi_Trigger04 : MonoBehaviour {
                     
                     // 効果音
                     audio.PlayOneShot(pushSE);
-                    sekihi1b = true;
-                    sekihi1 = false;
+                    sekihi4b = true;
+                    sekihi4 = false;
                 }
 
             }
 
-            if (sekihi1b == hantei)
+            if (sekihi4b == hantei)
             {
 				//条件におけるラベルの表示
                 GUI.Label(new Rect(W * 2 / 5, H / 3, 160, 60), "ざ　―　６","angou");
@@ -68,8 +68,8 @@ public class sekihi_Trigger04 : MonoBehaviour {
         if (enter == kantei)
         {
             enter = false;
-            sekihi1 = false;
-            sekihi1b = false;
+            sekihi4 = false;
+            sekihi4b = false;
         }
 
     }

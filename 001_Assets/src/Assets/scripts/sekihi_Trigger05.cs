@@ -5,8 +5,8 @@ public class sekihi_Trigger05 : MonoBehaviour {
     public AudioClip pushSE;
 
     private bool enter;
-    private bool sekihi1;
-    private bool sekihi1b;
+    private bool sekihi5;
+    private bool sekihi5b;
     public GUISkin skin;
 
 
@@ -15,7 +15,7 @@ public class sekihi_Trigger05 : MonoBehaviour {
         if (other.gameObject.tag == "Player")
         {
 			enter = true;
-			sekihi1 = true;
+			sekihi5 = true;
 		}
 		
 	}
@@ -31,7 +31,7 @@ public class sekihi_Trigger05 : MonoBehaviour {
         if(enter == hantei)
         {
 
-            if (sekihi1 == hantei)
+            if (sekihi5 == hantei)
             {
                 GUI.Label(new Rect(0, H * 5 / 6, W, H / 8), "石碑が立っている…", "sekihi_message");
 
@@ -41,13 +41,13 @@ public class sekihi_Trigger05 : MonoBehaviour {
                     
                     // 効果音
                     audio.PlayOneShot(pushSE);
-                    sekihi1b = true;
-                    sekihi1 = false;
+                    sekihi5b = true;
+                    sekihi5 = false;
                 }
 
             }
 
-            if (sekihi1b == hantei)
+            if (sekihi5b == hantei)
             {
 				//条件におけるラベルの表示
                 GUI.Label(new Rect(W * 2 / 5, H / 3, 160, 60), "か　―　２","angou");
@@ -68,8 +68,8 @@ public class sekihi_Trigger05 : MonoBehaviour {
         if (enter == kantei)
         {
             enter = false;
-            sekihi1 = false;
-            sekihi1b = false;
+            sekihi5 = false;
+            sekihi5b = false;
         }
 
     }
