@@ -18,7 +18,7 @@ public class maruba_tate : MonoBehaviour {
 		
 	}
 	void Update ( ) {
-		bool 	plus=true;
+		bool 	hantei=true;
 		
 		if (kirikae == false)//上昇
         {
@@ -29,7 +29,7 @@ public class maruba_tate : MonoBehaviour {
 			if (position == 129)
 			kirikae = true;
         } 
-		else if (kirikae == plus)//下降
+		else if (kirikae == hantei)//下降
         {
             Vector3 pos = transform.position;
             pos.y = transform.position.y - velocity;

@@ -18,7 +18,7 @@ public class maruba_yoko : MonoBehaviour {
 		
 	}
 	void Update ( ) {
-		bool 	plus=true;
+		bool 	hantei=true;
 		if (kirikae == false)//右移動
         {
             Vector3 pos = transform.position;
@@ -28,7 +28,7 @@ public class maruba_yoko : MonoBehaviour {
 			if (position == 34)
 			kirikae = true;
         } 
-		else if (kirikae == plus)//左移動
+		else if (kirikae == hantei)//左移動
         {
             Vector3 pos = transform.position;
             pos.x = transform.position.x - velocity;
