@@ -1,5 +1,7 @@
 // The stage banners, the hero's control, and stages 01, 02 and 04.
+using System;
 using System.Linq;
+using UnityEngine;
 using Xunit;
 
 public class StagesTests
@@ -132,6 +134,12 @@ public class StagesTests
 		var path = Enumerable.Range(0, 2500).Select(_ => Game.Position(game.Do("show " + ball))[axis]).ToList();
 		Assert.InRange(path.Max(), high - 1, high + 1);
 		Assert.InRange(path.Min(), low - 1, low + 1);
+		// It rolls on by its rtt, 0.12 degree a frame.
+		var before = Engine.Find(ball).transform.rotation;
+		game.Do("wait 0.02");
+		var turn = new Quaternion(-before.x, -before.y, -before.z, before.w) * Engine.Find(ball).transform.rotation;
+		var degrees = 2 * Math.Atan2(Math.Sqrt(turn.x * turn.x + turn.y * turn.y + turn.z * turn.z), Math.Abs(turn.w)) * 180 / Math.PI;
+		Assert.InRange(degrees, 0.11, 0.13);
 	}
 
 	[Fact]

@@ -28,7 +28,7 @@ public class spikeball03 : MonoBehaviour {
              pos.x += velocity;
              transform.position = pos;
              Quaternion rot = transform.rotation;
-             rot.z -= rtt;
+             rot *= Quaternion.Euler(0, 0, -rtt);
              transform.rotation = rot;
              position = (int)transform.position.x;
              if(position == 103) kirikae = true;
@@ -37,7 +37,7 @@ public class spikeball03 : MonoBehaviour {
              pos.x -= velocity;
              transform.position = pos;
              Quaternion rot = transform.rotation;
-             rot.z -= rtt;
+             rot *= Quaternion.Euler(0, 0, -rtt);
              transform.rotation = rot;
              position = (int)transform.position.x;
              if(position == 75) kirikae = false;

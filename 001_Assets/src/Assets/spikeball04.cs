@@ -25,7 +25,7 @@ public class spikeball04 : MonoBehaviour {
              pos.z += velocity;
              transform.position = pos;
              Quaternion rot = transform.rotation;
-             rot.x += rtt;
+             rot *= Quaternion.Euler(rtt, 0, 0);
              transform.rotation = rot;
              position = (int)transform.position.z;
              if(position == 190) kirikae = true;
@@ -34,7 +34,7 @@ public class spikeball04 : MonoBehaviour {
              pos.z -= velocity;
              transform.position = pos;
              Quaternion rot = transform.rotation;
-             rot.x -= rtt;
+             rot *= Quaternion.Euler(-rtt, 0, 0);
              transform.rotation = rot;
              position = (int)transform.position.z;
              if(position == 120) kirikae = false;
