@@ -1,4 +1,5 @@
 // Stage 05, the treasure, the timer and the lever.
+using System.Globalization;
 using System.Linq;
 using Xunit;
 
@@ -26,8 +27,10 @@ public class Stage05Tests
 		Game.InOrder(game.Do("enter lever_trigger hero", "wait 0.4"),
 			"sound reverSE", "log testesR", "animation move_left", "log todoita", "animation idle_left");
 		Assert.Contains("error no object door", game.Do("show door"));
-		var jewel = game.Do("show jewel");
-		Assert.NotEqual(jewel.Split(" rotation ")[1], game.Do("wait 1", "show jewel").Split(" rotation ")[1]);
+		// The jewel turns 0.1 degree a frame (its spd), 51 frames between the two shows.
+		float Turned(string show) => float.Parse(show.Split(" rotation (")[1].Split(',')[0], CultureInfo.InvariantCulture);
+		var jewel = Turned(game.Do("show jewel"));
+		Assert.InRange(Turned(game.Do("wait 1", "show jewel")) - jewel, 5.05, 5.15);
 
 		Assert.Contains("| [脱出してゲームを終了する] |", Game.LastGui(game.Do("enter goal hero")));
 		Game.InOrder(game.Do("click 脱出してゲームを終了する"), "sound pushSE", "level ed00");

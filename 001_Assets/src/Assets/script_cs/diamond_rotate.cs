@@ -13,6 +13,6 @@ public class diamond_rotate : MonoBehaviour
 	
 	
 	public virtual void Update () {
-		transform.Rotate (Time.deltaTime,0,0);
+		transform.Rotate (spd,0,0);
 	}
 }
