@@ -1,4 +1,5 @@
 // The title, the opening, the stage clear screens, the endings and the gem spawner.
+using UnityEngine;
 using Xunit;
 
 public class ScreensTests
@@ -6,8 +7,21 @@ public class ScreensTests
 	[Fact]
 	public void TitleStartsTheOpeningOnFire1()
 	{
-		Game.InOrder(Game.Play("title", "wait 0.1", "press Fire1"), "level title",
+		var game = new Game("title");
+		PushSEPlaysOnIntoTheNextLevel(game, "title");
+		Game.InOrder(game.Lines, "level title",
 			"gui <title> | >>画面クリックでゲーム開始<< | Copyright© 2013, Studio Example", "sound pushSE", "level op01");
+	}
+
+	// Fire1 on a screen whose pushSE lasts 0.5 s: the screen stops, and stays until its sound is over.
+	private static void PushSEPlaysOnIntoTheNextLevel(Game game, string screen)
+	{
+		var script = Engine.Find(screen).GetComponent<MonoBehaviour>();
+		((AudioClip)script.GetType().GetField("pushSE").GetValue(script)).length = 0.5f;
+		game.Do("wait 0.1", "press Fire1");
+		Assert.DoesNotContain("error", game.Do("show " + screen));
+		Assert.DoesNotContain("画面クリック", Game.LastGui(game.Lines));
+		Assert.Contains("error no object " + screen, game.Do("wait 0.5", "show " + screen));
 	}
 
 	[Fact]
@@ -44,7 +58,9 @@ public class ScreensTests
 	[InlineData("stage04b", "Stage 04 Clear !！", "stage05")]
 	public void StageClearScreenGoesOnToTheNextStageOnFire1(string level, string title, string next)
 	{
-		Game.InOrder(Game.Play(level, "wait 0.1", "press Fire1"),
+		var game = new Game(level);
+		PushSEPlaysOnIntoTheNextLevel(game, "screen");
+		Game.InOrder(game.Lines,
 			"gui " + title + " | >>画面クリックで次のステージへ移動<<", "sound pushSE", "level " + next);
 	}
 
@@ -52,7 +68,8 @@ public class ScreensTests
 	public void EndingsRunFromTheTreasureBackToTheTitle()
 	{
 		var game = new Game("ed00");
-		game.Do("wait 0.1", "press Fire1", "wait 0.62");
+		PushSEPlaysOnIntoTheNextLevel(game, "screen");
+		game.Do("wait 0.1");
 		Assert.Equal(0.5f, Game.Position(game.Do("show camera"))[0]);
 		Assert.True(Game.Position(game.Do("show twel"))[2] < 0);
 		game.Do("wait 2.4", "wait 6.6", "wait 11.6", "wait 7.1");

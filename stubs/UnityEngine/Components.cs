@@ -5,7 +5,10 @@ using System.Linq;
 
 namespace UnityEngine
 {
-	public class AudioClip : Object { }
+	public class AudioClip : Object
+	{
+		public float length;
+	}
 
 	public class Texture : Object { }
 

@@ -27,7 +27,8 @@ namespace UnityEngine
 		}
 
 		private static readonly List<Routine> routines = new List<Routine>();
-		private static readonly List<GameObject> doomed = new List<GameObject>();
+		private static readonly Dictionary<GameObject, double> doomed = new Dictionary<GameObject, double>();
+		internal static readonly HashSet<GameObject> kept = new HashSet<GameObject>();
 		private static readonly HashSet<MonoBehaviour> warned = new HashSet<MonoBehaviour>();
 		private static readonly Dictionary<(Type, string), MethodInfo[]> methods = new Dictionary<(Type, string), MethodInfo[]>();
 		private static List<string> drawn = new List<string>();
@@ -41,6 +42,8 @@ namespace UnityEngine
 			now = 0;
 			click = nextLevel = null;
 			screen = "gui";
+			doomed.Clear();
+			kept.Clear();
 			Input.Reset();
 			Load(level);
 		}
@@ -92,13 +95,14 @@ namespace UnityEngine
 			if (click != null) Print("error no button " + click);
 			click = null;
 			Input.EndFrame();
-			foreach (var g in doomed)
+			foreach (var g in doomed.Keys.Where(g => doomed[g] <= now).ToList())
 			{
 				g.removed = true;
 				objects.Remove(g);
+				kept.Remove(g);
+				doomed.Remove(g);
 				routines.RemoveAll(r => r.owner.gameObject == g);
 			}
-			doomed.Clear();
 			if (nextLevel != null) Load(nextLevel);
 			nextLevel = null;
 		}
@@ -112,9 +116,9 @@ namespace UnityEngine
 				Print("error no level " + level);
 				return;
 			}
-			foreach (var g in objects) g.removed = true;
-			objects.Clear();
-			routines.Clear();
+			foreach (var g in objects) g.removed = !kept.Contains(g);
+			objects.RemoveAll(g => g.removed);
+			routines.RemoveAll(r => r.owner.gameObject.removed);
 			Print("level " + level);
 			layOut();
 		}
@@ -204,9 +208,9 @@ namespace UnityEngine
 			return g;
 		}
 
-		internal static void Destroy(Object obj)
+		internal static void Destroy(Object obj, float t)
 		{
-			if (obj is GameObject g) doomed.Add(g);
+			if (obj is GameObject g) doomed[g] = now + t - 0.0001;
 		}
 	}
 }

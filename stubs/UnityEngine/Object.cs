@@ -30,7 +30,10 @@ namespace UnityEngine
 			return original is Component c ? (T)(Object)copy.GetComponent(c.GetType()) : (T)(Object)copy;
 		}
 
-		public static void Destroy(Object obj) => Engine.Destroy(obj);
+		public static void Destroy(Object obj, float t = 0) => Engine.Destroy(obj, t);
+
+		// The object stays when the next level is loaded.
+		public static void DontDestroyOnLoad(Object target) => Engine.kept.Add((GameObject)target);
 	}
 
 	public sealed class GameObject : Object

@@ -8,6 +8,9 @@ public class stage02b : MonoBehaviour {
     void Update () {
         if(Input.GetButtonDown("Fire1")) {
             audio.PlayOneShot(pushSE);
+            DontDestroyOnLoad(gameObject);
+            Destroy(gameObject, pushSE.length);
+            enabled = false;
             Application.LoadLevel("stage03");
         }
     }

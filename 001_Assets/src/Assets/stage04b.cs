@@ -9,6 +9,9 @@ public class stage04b : MonoBehaviour {
     void Update () {
         if(Input.GetButtonDown("Fire1")) {
             audio.PlayOneShot(pushSE);
+            DontDestroyOnLoad(gameObject);
+            Destroy(gameObject, pushSE.length);
+            enabled = false;
             Application.LoadLevel("stage05");
         }
     }

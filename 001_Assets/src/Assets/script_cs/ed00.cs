@@ -11,6 +11,9 @@ public class ed00 : MonoBehaviour
 		
 		if (Input.GetButtonDown("Fire1")) {
 			audio.PlayOneShot(pushSE);
+			DontDestroyOnLoad(gameObject);
+			Destroy(gameObject, pushSE.length);
+			enabled = false;
 			Application.LoadLevel("ed01");
 		}
 		
