@@ -69,6 +69,7 @@ public class ScreensTests
 	{
 		var game = new Game("ed00");
 		PushSEPlaysOnIntoTheNextLevel(game, "screen");
+		// With the 0.52 s that the check above runs past the click (its last show finds nothing and runs no frame): 0.62 s.
 		game.Do("wait 0.1");
 		Assert.Equal(0.5f, Game.Position(game.Do("show camera"))[0]);
 		Assert.True(Game.Position(game.Do("show twel"))[2] < 0);
